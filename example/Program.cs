@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Utils;
+using Utils.Enum;
+using Utils.Json;
+
+namespace Example
+{
+    /// <summary>
+    /// One short section per library.
+    /// </summary>
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            UtilsSection();
+        }
+
+        static string Paras(System.Data.SqlClient.SqlParameter[] paras)
+        {
+            return string.Join(", ", paras.Select(p => p.ParameterName + "=" + p.Value));
+        }
+
+        static void UtilsSection()
+        {
+            Console.WriteLine("== Utils");
+            var query = new PageQueryParams { CurPage = 1, PageSize = 20 };
+            query.AddCondition("Name", ConditionOperate.Like, "tender")
+                 .AddOrderBy("CreateTime", OrderDirection.Des);
+            query.Container.Containers = new List<ConditionContainer> {
+                new ConditionContainer {
+                    Linker = ConditionLinker.OR,
+                    Conditions = new List<Condition> {
+                        new Condition { ColumnName = "Status", ParamName = "Status", Operation = ConditionOperate.In, ParamValue = new List<int> { 1, 2 } },
+                        new Condition { ColumnName = "DeleteTime", ParamName = "DeleteTime", Operation = ConditionOperate.IS, ParamValue = null }
+                    }
+                }
+            };
+            Console.WriteLine("select * from Tender" + query.SqlWhere + query.SqlOrderBy);
+            Console.WriteLine("  " + Paras(query.SqlParas));
+
+            var update = new UpdateParams().AddKeyValue("Status", 3).AddKeyValue("Memo", "sent");
+            Console.WriteLine("update Tender" + update.SqlSet + " where Id=@Id");
+            Console.WriteLine("  " + Paras(update.SqlParas));
+
+            string json = JsonHelper.Serialize(new { Id = 7, Sent = new DateTime(2026, 12, 14, 9, 30, 0), Memo = (string)null });
+            Console.WriteLine(json);
+            Console.WriteLine("Id read back: " + JsonHelper.Deserialize<Dictionary<string, object>>(json)["Id"]);
+
+            Logger.Default.Info("example ran");
+            Console.WriteLine("logged to " + AppDomain.CurrentDomain.BaseDirectory + "Utils.Logger/");
+        }
+    }
+}
