@@ -64,6 +64,12 @@ namespace SIGNXLib
     public class SignXClass : _DSignX, SignX, _DSignXEvents_Event
     {
         /// <summary>
+        /// Key-state notifications; the runtime hands add and remove to _DSignXEvents_EventProvider.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _DSignXEvents_OnEvenKeyStateNotifyEventHandler OnEvenKeyStateNotify;
+
+        /// <summary>
         /// PreserveSig is applied to every member, so a failure code is returned as a value rather
         /// than thrown as a COMException. Callers must check each int result themselves.
         /// </summary>

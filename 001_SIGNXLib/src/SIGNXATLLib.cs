@@ -457,4 +457,28 @@ namespace SIGNXLib
     /// </summary>
     [ComVisible(false)]
     public delegate void _DSignXEvents_OnEvenKeyStateNotifyEventHandler(int lKeyType, int lMsg);
+
+    /// <summary>
+    /// Coclass interface that callers create with new SignX(); the runtime makes a SignXClass
+    /// for it. It carries _DSignX's Guid and joins the methods with the key-state event.
+    /// </summary>
+    [Guid("225FD165-6CA7-4543-AE64-43E8CA41261B")]
+    [CoClass(typeof(SignXClass))]
+    [ComImport()]
+    public interface SignX : _DSignX, _DSignXEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// .NET event face of the _DSignXEvents source: adding or removing a handler goes to a
+    /// _DSignXEvents_EventProvider, which advises a sink on the component's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_DSignXEvents), typeof(_DSignXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DSignXEvents_Event
+    {
+        
+        event _DSignXEvents_OnEvenKeyStateNotifyEventHandler OnEvenKeyStateNotify;
+    }
 }
