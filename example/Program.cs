@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using AxiSignaturePortalLib;
 using Utils;
 using Utils.Enum;
 using Utils.Json;
@@ -15,6 +17,7 @@ namespace Example
         static void Main(string[] args)
         {
             UtilsSection();
+            SignaturePortalSection();
         }
 
         static string Paras(System.Data.SqlClient.SqlParameter[] paras)
@@ -50,6 +53,24 @@ namespace Example
 
             Logger.Default.Info("example ran");
             Console.WriteLine("logged to " + AppDomain.CurrentDomain.BaseDirectory + "Utils.Logger/");
+        }
+
+        static void SignaturePortalSection()
+        {
+            Console.WriteLine("== AxiSignaturePortal (real calls need the Windows ActiveX control)");
+            using (var form = new Form())
+            {
+                var portal = new AxiSignaturePortal();
+                form.Controls.Add(portal);
+                try
+                {
+                    Console.WriteLine("key present: " + portal.WebKeyExist());
+                }
+                catch (AxHost.InvalidActiveXStateException e)
+                {
+                    Console.WriteLine("control not loaded: " + e);
+                }
+            }
         }
     }
 }
