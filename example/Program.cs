@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.ServiceModel;
 using System.Windows.Forms;
 using AxiSignaturePortalLib;
+using RemoteTenderFileUpload.RemoteFileUpload;
 using Utils;
 using Utils.Enum;
 using Utils.Json;
@@ -18,6 +20,7 @@ namespace Example
         {
             UtilsSection();
             SignaturePortalSection();
+            RemoteFileUploadSection();
         }
 
         static string Paras(System.Data.SqlClient.SqlParameter[] paras)
@@ -70,6 +73,30 @@ namespace Example
                 {
                     Console.WriteLine("control not loaded: " + e);
                 }
+            }
+        }
+
+        static void RemoteFileUploadSection()
+        {
+            Console.WriteLine("== RemoteFileUpload (endpoint from App.config: the stand-in in stubs/)");
+            var client = new RemoteFileUploadSoapClient();
+            var auth = new AuthHeader();
+            try
+            {
+                Console.WriteLine("last versions: " + string.Join(", ", client.GetLastVersionNo(auth)));
+                var sections = client.GetTbFileUploadSect(auth, "5A3F0001");
+                foreach (var s in sections)
+                    Console.WriteLine("key 5A3F0001 may upload for " + s.prjNo + " section " + s.sectNo + " (ids " + s.prjId + "/" + s.sectId + ")");
+                var sect = sections[0];
+                Console.WriteLine("verify: \"" + client.VerifyUploadedFile(auth, sect.prjId, sect.sectId, sect.prjNo, sect.sectNo, "CA-01", "bid.zip", "ENVELOPE-DATA", "HASH", "") + "\"");
+                Console.WriteLine("envelope: " + client.GetEnvelope(auth, "CA-01", sect.sectId));
+                Console.WriteLine("set status: \"" + client.SetTbFileInfoStatus(auth, "CA-01", sect.sectId) + "\"");
+                client.Close();
+            }
+            catch (EndpointNotFoundException)
+            {
+                Console.WriteLine("the service is not running; start the stand-in (see README)");
+                client.Abort();
             }
         }
     }

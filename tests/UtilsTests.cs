@@ -153,7 +153,7 @@ namespace Tests
             Assert.Contains("ERROR System.Net.WebException", ReadLog(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Utils.Logger")));
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
             l.Start();
