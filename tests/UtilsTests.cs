@@ -67,7 +67,7 @@ namespace Tests
         [Fact]
         public void Refused_values_throw()
         {
-            var isOther = new QueryParams().AddCondition("Del", ConditionOperate.ISNOT, "1");
+            var isOther = new QueryParams().AddCondition(new Condition { ColumnName = "Del", ParamName = "Del", Operation = ConditionOperate.ISNOT, ParamValue = "1" });
             Assert.Throws<Exception>(() => isOther.SqlWhere);
             var inArray = new QueryParams().AddCondition("Id", ConditionOperate.In, new[] { 1 });
             Assert.Throws<Exception>(() => inArray.SqlWhere);
