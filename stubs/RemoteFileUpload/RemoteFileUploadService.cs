@@ -25,6 +25,14 @@ namespace RemoteFileUploadStandIn
         }
 
         /// <summary>
+        /// Where the file a key uploaded for a section is recorded.
+        /// </summary>
+        private static string FileKey(string caId, string sectId)
+        {
+            return caId + "/" + sectId;
+        }
+
+        /// <summary>
         /// The sections the key may upload for, each with its project's id and number.
         /// </summary>
         private IEnumerable<sp_get_TbFileUploadSect_Result> SectionsOf(StandInData.Key key)
@@ -60,7 +68,7 @@ namespace RemoteFileUploadStandIn
                 s.prjId == request.prjId && s.sectId == request.sectId && s.prjNo == request.prjNo && s.sectNo == request.sectNo);
             if (!known)
                 return new VerifyUploadedFileResponse("section " + request.prjNo + "/" + request.sectNo + " (" + request.prjId + "/" + request.sectId + ") is not one key " + request.caId + " may upload for");
-            files[request.caId + "/" + request.sectId] = new UploadedFile
+            files[FileKey(request.caId, request.sectId)] = new UploadedFile
             {
                 FileName = request.fileName,
                 Envelope = request.envelope,
@@ -73,13 +81,13 @@ namespace RemoteFileUploadStandIn
         public GetEnvelopeResponse GetEnvelope(GetEnvelopeRequest request)
         {
             UploadedFile file;
-            return new GetEnvelopeResponse(files.TryGetValue(request.caId + "/" + request.sectId, out file) ? file.Envelope : "");
+            return new GetEnvelopeResponse(files.TryGetValue(FileKey(request.caId, request.sectId), out file) ? file.Envelope : "");
         }
 
         public SetTbFileInfoStatusResponse SetTbFileInfoStatus(SetTbFileInfoStatusRequest request)
         {
             UploadedFile file;
-            if (!files.TryGetValue(request.caId + "/" + request.sectId, out file))
+            if (!files.TryGetValue(FileKey(request.caId, request.sectId), out file))
                 return new SetTbFileInfoStatusResponse("no file of key " + request.caId + " is recorded for section " + request.sectId);
             file.Submitted = true;
             return new SetTbFileInfoStatusResponse("");
