@@ -55,7 +55,7 @@ namespace Example
             Console.WriteLine("Id read back: " + JsonHelper.Deserialize<Dictionary<string, object>>(json)["Id"]);
 
             Logger.Default.Info("example ran");
-            Console.WriteLine("logged to " + AppDomain.CurrentDomain.BaseDirectory + "Utils.Logger/");
+            Console.WriteLine("logged to " + System.IO.Path.Combine(Environment.CurrentDirectory, "Utils.Logger") + "/");
         }
 
         static void SignaturePortalSection()
