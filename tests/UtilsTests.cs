@@ -53,6 +53,8 @@ namespace Tests
             Assert.Equal(" where ((Id in (@Id0,@Id1) or Code not in (@Code0) or 1=0 or Del is NULL or Memo is NOT NULL or Note is not NULL)"
                 + " and Name Like @Name and t.Age >= @Age)", q.SqlWhere);
             Assert.Equal("@Id0=1;@Id1=2;@Code0=x;@Name=%ab%;@Age=18", Paras(q.SqlParas));
+            Assert.Equal("", new QueryParams().SqlWhere);
+            Assert.Equal("", new QueryParams { Container = new ConditionContainer { Conditions = new List<Condition>() } }.SqlWhere);
         }
 
         [Fact]
@@ -80,6 +82,7 @@ namespace Tests
             var q = new QueryParams().AddOrderBy("Name", OrderDirection.Asc).AddOrderBy("Age", OrderDirection.Des);
             Assert.Equal(" order by Name asc  , Age desc ", q.SqlOrderBy);
             Assert.Equal("", new QueryParams().SqlOrderBy);
+            Assert.Equal("", new QueryParams { OrderBys = new List<OrderBy>() }.SqlOrderBy);
         }
 
         [Fact]

@@ -184,7 +184,7 @@ namespace Utils
             get
             {
                 string sql = GetSqlWhere(this.Container);
-                return " where " + sql;
+                return string.IsNullOrEmpty(sql) ? string.Empty : " where " + sql;
             }
         }
 
@@ -295,7 +295,7 @@ namespace Utils
                 string sql=string.Empty;
                 List<string> lst = new List<string>();
                 string[] strDirections = { " asc ", " desc " };//排序方式
-                if (this.OrderBys != null)
+                if (this.OrderBys != null && this.OrderBys.Count > 0)
                 {
                     foreach (var order in OrderBys)
                     {
