@@ -34,7 +34,7 @@ namespace Utils.Http
                 byte[] bs = Encoding.UTF8.GetBytes(content);
                 HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(new Uri(postUrl));
                 req.Method = "POST";
-                req.ContentType = "application/json,charset=utf-8";
+                req.ContentType = "application/json;charset=utf-8";
                 req.ContentLength = bs.Length;
 
                 using (Stream reqStream = req.GetRequestStream())
@@ -43,14 +43,14 @@ namespace Utils.Http
                     reqStream.Close();
                 }
 
-                HttpWebResponse wr = (HttpWebResponse)req.GetResponse();
+                using (HttpWebResponse wr = (HttpWebResponse)req.GetResponse())
+                using (StreamReader sr = new StreamReader(wr.GetResponseStream(), Encoding.UTF8))
+                {
+                    strResult = sr.ReadToEnd();
 
-                StreamReader sr = new StreamReader(wr.GetResponseStream(), Encoding.UTF8);
-
-                strResult = sr.ReadToEnd();
-
-                sr.Close();
-                wr.Close();
+                    sr.Close();
+                    wr.Close();
+                }
                 log.Info("响应报文:" + strResult);
             }
             catch (Exception ex)
