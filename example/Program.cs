@@ -61,6 +61,9 @@ namespace Example
         static void SignaturePortalSection()
         {
             Console.WriteLine("== AxiSignaturePortal (real calls need the Windows ActiveX control)");
+            // Making a control would leave a WinForms synchronization context on this thread, with no
+            // message loop to run it; the upload section's blocking WCF calls can then wait on it.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             using (var form = new Form())
             {
                 var portal = new AxiSignaturePortal();
