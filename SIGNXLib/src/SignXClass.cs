@@ -28,14 +28,14 @@ namespace SIGNXLib
         /// Called by the COM object when a hardware key is plugged or removed. Both arguments are
         /// passed to the handler unchanged and are not interpreted here.
         /// </summary>
-        public void OnEvenKeyStateNotify(int a, int b)
+        public void OnEvenKeyStateNotify(int lKeyType, int lMsg)
         {
             // Reading the field once keeps the null check and the call together. A handler set to
             // null between them would otherwise throw a NullReferenceException on the COM callback
             // thread.
             if (m_OnEvenKeyStateNotifyDelegate != null)
             {
-                m_OnEvenKeyStateNotifyDelegate(a, b);
+                m_OnEvenKeyStateNotifyDelegate(lKeyType, lMsg);
                 return;
             }
         }

@@ -16,25 +16,9 @@ namespace SIGNXLib {
 		
 		private void Init() {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-			System.Guid tmp = new System.Guid(new byte[] {
-						24,
-						112,
-						89,
-						199,
-						113,
-						148,
-						122,
-						74,
-						143,
-						100,
-						30,
-						159,
-						92,
-						134,
-						217,
-						58});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-			this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			System.Guid eventsIid = typeof(_DSignXEvents).GUID;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
