@@ -10,7 +10,7 @@ namespace Utils.Json
         /// <summary>
         /// 时间格式为yyyy-MM-dd HH:mm:ss
         /// </summary>
-        private static JsonSerializerSettings zhjss = new JsonSerializerSettings()
+        private static JsonSerializerSettings serializerSettings = new JsonSerializerSettings()
         { 
             DateFormatString = "yyyy-MM-dd HH:mm:ss", 
             NullValueHandling = NullValueHandling.Ignore };
@@ -21,7 +21,7 @@ namespace Utils.Json
         /// <returns></returns>
         public static string Serialize(object obj)
         {
-            return JsonConvert.SerializeObject(obj, Formatting.Indented, zhjss);
+            return JsonConvert.SerializeObject(obj, Formatting.Indented, serializerSettings);
         }
         /// <summary>
         /// 反序列化为泛型
@@ -31,8 +31,7 @@ namespace Utils.Json
         /// <returns></returns>
         public static T Deserialize<T>(string jsonString)
         {
-            T obj = JsonConvert.DeserializeObject<T>(jsonString);
-            return obj;
+            return JsonConvert.DeserializeObject<T>(jsonString);
         }
     }
 }
